@@ -201,6 +201,62 @@ namespace oAlert2003
         /// </summary>
         private static int[] IdelTimeOption = new int[]{ 5, 10, 15, 30, 45, 60, 120 };
 
+        private void ThisAddIn_Startup(object sender, System.EventArgs e)
+        {
+            Logger.Write("Starting up ...");
+
+            if (Properties.Settings.Default.RunFirstTime)
+                DefaultSetting.RunFirstTime();
+
+            CheckVersion();
+            PublishCustomForm();
+            CreateDummyAppointment();
+
+            Application.NewMailEx += new ApplicationEvents_11_NewMailExEventHandler(ThisAddIn_NewMailEx);
+            Application.Reminder += new ApplicationEvents_11_ReminderEventHandler(ThisAddIn_Reminder);
+
+            calendarFolder = Application.Session.GetDefaultFolder(OlDefaultFolders.olFolderCalendar);
+            items = calendarFolder.Items;
+            items.ItemAdd += new ItemsEvents_ItemAddEventHandler(ThisAddIn_CalenmdarItemAdded);
+            items.ItemChange += new ItemsEvents_ItemChangeEventHandler(ThisAddIn_CalenmdarItemChanged);
+            items.ItemRemove += new ItemsEvents_ItemRemoveEventHandler(ThisAddIn_CalenmdarItemRemoved);
+
+            openInspectors = Application.Inspectors;
+            openInspectors.NewInspector += new InspectorsEvents_NewInspectorEventHandler(ThisAddIn_NewInspector);
+
+            explorer = Application.ActiveExplorer();
+            explorer.SelectionChange += new ExplorerEvents_10_SelectionChangeEventHandler(Explorer_SelectionChanged);
+
+            RemoveMenubar();
+            alertMenuBar = (CommandBarPopup)explorer.CommandBars.ActiveMenuBar.Controls.Add(
+                MsoControlType.msoControlPopup, missing, missing, missing, true);
+            alertMenuBar.Tag = menuTag;
+
+            btnSetup = AddMenuButton("&Setup", false, btnSetup_Click);
+            btnSync = AddMenuButton("S&ync", false, btnSync_Click);
+            btnAlertMonitor = AddMenuButton("Alert &Monitor", true, btnAlertMonitor_Click);
+            btnAlertHistory = AddMenuButton("Alert &History", false, btnAlertHistory_Click);
+            btnCheckAlertsPreRequisite = AddMenuButton("&Check Alerts Prerequisite", true, btnCheckAlertsPrerequisite_Click);
+            btnFaq = AddMenuButton("&FAQ", true, btnFaq_Click);
+            btnHowDoI = AddMenuButton("How &Do I", false, btnHowDoI_Click);
+            btnContactUs = AddMenuButton("Contact &Us", false, btnContactUs_Click);
+            btnAbout = AddMenuButton("&About", true, btnAbout_Click);
+
+            ShowAlertsMenuBarCaption();
+        }
+
+        private CommandBarButton AddMenuButton(string caption, bool beginGroup,
+            _CommandBarButtonEvents_ClickEventHandler handler)
+        {
+            CommandBarButton button = (CommandBarButton)alertMenuBar.Controls.Add(
+                MsoControlType.msoControlButton, missing, missing, missing, true);
+            button.Caption = caption;
+            button.Tag = menuTag + caption;
+            button.BeginGroup = beginGroup;
+            button.Click += handler;
+            return button;
+        }
+
         private void ThisAddIn_Shutdown(object sender, System.EventArgs e)
         {
             Logger.Write("Shutting down ...");
@@ -468,7 +524,7 @@ namespace oAlert2003
                 {
                     CustomFormField.SetMemberDeviceForCreate(item.UserProperties);
                     CustomFormField.SetContactDeviceForCreate(item.UserProperties);
-                    CustomFormField.SetFlag(item.UserProperties, "norvelix");
+                    CustomFormField.SetFlag(item.UserProperties, CustomFormField.FLAG_CREATE);
 
                     Microsoft.Office.Interop.Outlook.Pages nps 
                         = (Microsoft.Office.Interop.Outlook.Pages)newInspector.ModifiedFormPages;
@@ -649,10 +705,9 @@ namespace oAlert2003
         private bool IsIdleLongEnough()
         {
             // IdleTimeThreshHold is an index into IdelTimeOption, not minutes; it must be 0 to 6
-            // or the lookup throws. The minutes are scaled to 100-nanosecond ticks (60 *
-            // 10,000,000 per minute), so index 2 gives 15 minutes = 9,000,000,000 ticks, and
-            // Win32.GetIdleTime must return the same unit for the comparison to hold.
-            long dwEllapsedTime = (IdelTimeOption[Properties.Settings.Default.IdleTimeThreshHold] * 60 * 10000000L);
+            // or the lookup throws. The minutes are scaled to milliseconds (60 * 1,000 per
+            // minute), the unit Win32.GetIdleTime returns, so index 2 gives 15 minutes = 900,000.
+            long dwEllapsedTime = (IdelTimeOption[Properties.Settings.Default.IdleTimeThreshHold] * 60 * 1000L);
             long dwIdelTime = Win32.GetIdleTime();
             return (dwIdelTime > dwEllapsedTime);
         }

@@ -70,7 +70,10 @@ namespace oAlert2003
         {
             string assemblyCodeBase = Assembly.GetExecutingAssembly().GetName().CodeBase;
             int idxEol = assemblyCodeBase.LastIndexOf("/");
-            string location = assemblyCodeBase.Substring(8, idxEol - 8);
+            // file:///C:/... keeps the drive letter after the third slash; file:///home/... keeps
+            // the leading slash of a rooted path.
+            int idxStart = (assemblyCodeBase.Length > 9 && assemblyCodeBase[9] == ':') ? 8 : 7;
+            string location = assemblyCodeBase.Substring(idxStart, idxEol - idxStart);
             return location;
         }
 
