@@ -232,6 +232,7 @@ namespace oAlert2003
             this.gvInfo.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             headerCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             headerCellStyle.BackColor = System.Drawing.SystemColors.Control;
+            headerCellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             headerCellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             headerCellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             headerCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
