@@ -114,6 +114,9 @@ namespace oAlert2003
 			Properties.Settings.Default.SendAlertAlways = true;
 			Properties.Settings.Default.SendAlertAtPeriod = false;
 			Properties.Settings.Default.SendAlertWhenIdle = false;
+			// Equal start and end times make the alert period the whole day.
+			Properties.Settings.Default.AlertPeriodStart = DateTime.Today;
+			Properties.Settings.Default.AlertPeriodEnd = DateTime.Today;
             Properties.Settings.Default.DisplayName = String.Empty;
             Properties.Settings.Default.DisplayEmailAddress = String.Empty;
 			Properties.Settings.Default.ShowAlertMonitorAlways = true;

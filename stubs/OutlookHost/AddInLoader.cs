@@ -1,0 +1,29 @@
+// Part of the stand-in Outlook host, which loads the add-in as the VSTO runtime would: creates
+// ThisAddIn with the runtime's services and calls its IStartup methods in the runtime's order.
+// The add-in reads its configuration from the current domain's configuration file, which the host
+// makes oAlert2003.dll.config (see Program); tests calling this in-process use their own.
+using Microsoft.VisualStudio.Tools.Applications.Runtime;
+using oAlert2003;
+using Outlook = Microsoft.Office.Interop.Outlook;
+
+namespace OutlookHost
+{
+    public static class AddInLoader
+    {
+        /// <summary>Loads the add-in into the running Outlook: its start (ThisAddIn_Startup) runs here.</summary>
+        public static ThisAddIn Load(Outlook.Application application)
+        {
+            ThisAddIn addIn = new ThisAddIn(new RuntimeServiceProvider(application));
+            addIn.Initialize();
+            addIn.FinishInitialization();
+            addIn.InitializeDataBindings();
+            return addIn;
+        }
+
+        /// <summary>Outlook closes: the add-in's shutdown (ThisAddIn_Shutdown) runs here.</summary>
+        public static void Unload(ThisAddIn addIn)
+        {
+            addIn.OnShutdown();
+        }
+    }
+}
