@@ -20,13 +20,15 @@ static long long tick_count(void)
     return (long long)ts.tv_sec * 1000 + ts.tv_nsec / 1000000;
 }
 
+/* One connection for the process: Xvfb counts a client's disconnection as activity. */
+static Display *display;
+
 int GetLastInputInfo(LASTINPUTINFO *plii)
 {
-    Display *display;
     XScreenSaverInfo *info;
     int ok = 0;
 
-    if (plii == 0 || (display = XOpenDisplay(0)) == 0)
+    if (plii == 0 || (display == 0 && (display = XOpenDisplay(0)) == 0))
         return 0;
 
     info = XScreenSaverAllocInfo();
@@ -36,6 +38,5 @@ int GetLastInputInfo(LASTINPUTINFO *plii)
     }
     if (info != 0)
         XFree(info);
-    XCloseDisplay(display);
     return ok;
 }

@@ -40,6 +40,8 @@ namespace oAlert2003.Tests
         public DialogResult Reply = DialogResult.OK;
         /// <summary>The message boxes shown while the add-in started.</summary>
         public readonly string[] StartupMessages;
+        /// <summary>The RunFirstTime setting once the add-in had started.</summary>
+        public readonly bool RunFirstTimeAfterStart;
 
         private readonly List<string> messages = new List<string>();
         private readonly StringWriter handlerErrors = new StringWriter();
@@ -86,6 +88,7 @@ namespace oAlert2003.Tests
                 AddIn = AddInLoader.Load(Outlook);
             });
             StartupMessages = TakeMessages();
+            RunFirstTimeAfterStart = Settings.Default.RunFirstTime;
         }
 
         /// <summary>Runs the action on the UI thread, as Outlook calls the add-in.</summary>

@@ -3,7 +3,6 @@ using System.Linq;
 using Microsoft.Office.Core;
 using Xunit;
 using Ol = Microsoft.Office.Interop.Outlook;
-using Settings = oAlert2003.Properties.Settings;
 
 namespace oAlert2003.Tests
 {
@@ -22,7 +21,7 @@ namespace oAlert2003.Tests
         public void StartupSavesDefaultsBuildsTheMenuAndPublishesTheForm()
         {
             Assert.Empty(session.StartupMessages);
-            Assert.False(Settings.Default.RunFirstTime);
+            Assert.False(session.RunFirstTimeAfterStart);
 
             session.Run(() =>
             {

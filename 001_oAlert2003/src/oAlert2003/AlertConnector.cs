@@ -176,7 +176,7 @@ namespace oAlert2003
             ContactItem[] contacts = ContactHelper.RetriveAllValidContacts(recipients, out error);
 
             // Contact lookup errors are traced even when valid contacts are found as well.
-            if (!String.IsNullOrEmpty(error)) Trace(package.EntryId, null, null, null, error, null);
+            if (!String.IsNullOrEmpty(error)) Trace(package.EntryId, null, alertType, null, error, null);
             if (contacts.Length == 0) return null;
 
             // Device flags come from the item's user properties only for appointments; tasks pass

@@ -248,6 +248,7 @@ namespace oAlert2003
             this.colResult});
             defaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             defaultCellStyle.BackColor = System.Drawing.SystemColors.Window;
+            defaultCellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             defaultCellStyle.ForeColor = System.Drawing.SystemColors.ControlText;
             defaultCellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             defaultCellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;

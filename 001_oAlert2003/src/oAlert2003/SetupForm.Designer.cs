@@ -561,6 +561,7 @@ namespace oAlert2003 {
             this.chkEmailSubjectFilter.Text = "Email Subject Filter";
             this.toolTip1.SetToolTip(this.chkEmailSubjectFilter, "Only send alert out when Email subject contains one of the phrases in the list");
             this.chkEmailSubjectFilter.UseVisualStyleBackColor = true;
+            this.chkEmailSubjectFilter.CheckedChanged += new System.EventHandler(this.common_control_changed);
             // 
             // chkEmailSenderFilter
             // 

@@ -246,6 +246,7 @@ namespace oAlert2003
                 items.IncludeRecurrences = false;
 
                 gv.Rows.Clear();
+                toContinue = true; // a Cancel of an earlier sync would otherwise list nothing
                 Outlook.AppointmentItem item = (Outlook.AppointmentItem)items.GetFirst();
                 // Cancel can cut the list short, leaving fewer rows than items; sync stops at the
                 // row count for that reason.
