@@ -22,16 +22,12 @@ namespace oAlert2003.Tests
         public AlertTests(OutlookSession session)
         {
             this.session = session;
-            Settings.Default.Reset();
-            Settings.Default.RunFirstTime = false;
             session.SignIn();
             Settings.Default.ShowAlertMonitorAlways = true;
             Settings.Default.SelectContactEmail = true;
             Settings.Default.SelectContactMobilePhone = true;
             Settings.Default.ToSyncAppointment = false;
             session.Run(() => Monitor.gvInfo.Rows.Clear());
-            session.TakeMessages();
-            session.TakeHandlerErrors();
         }
 
         private static AlertMonitorForm Monitor
@@ -209,14 +205,14 @@ namespace oAlert2003.Tests
             Settings.Default.ToSendAppointmentAlert = type != "appointment";
             Settings.Default.ToSendTaskAlert = type != "task";
 
-            Assert.Empty(AlertsDuring(() =>
+            Assert.DoesNotContain(AlertsDuring(() =>
             {
                 ReceiveMail("Ann Lee", "ann@example.com", "Hello");
                 Ol.AppointmentItem appointment = NewAppointment();
                 appointment.Save();
                 session.Outlook.FireReminder(appointment);
                 session.Outlook.FireReminder(NewTask());
-            }).Where(a => a[0] == char.ToUpper(type[0])));
+            }), a => a[0] == char.ToUpper(type[0]));
         }
 
         [Theory]

@@ -134,12 +134,16 @@ namespace oAlert2003.Tests
         }
 
         /// <summary>
-        /// Signs the member in with one e-mail device, every alert type on and alerts always
-        /// allowed, as Setup leaves them.
+        /// Starts a test from the saved defaults with the member signed in with one e-mail device,
+        /// every alert type on and alerts always allowed, as Setup leaves them, and no message
+        /// boxes or handler errors left over.
         /// </summary>
         public void SignIn()
         {
             Settings s = Settings.Default;
+            s.Reset();
+            s.RunFirstTime = false;
+            s.AlertPeriodStart = s.AlertPeriodEnd = DateTime.Today;
             s.UserId = MemberId;
             s.Password = MemberPassword;
             s.DisplayName = "Pat Doe";
@@ -157,6 +161,9 @@ namespace oAlert2003.Tests
             s.IsEmailSubjectFilterOn = false;
             s.AreAlertsOn = true;
             s.IsAutoSyncOn = true;
+            Reply = DialogResult.OK;
+            TakeMessages();
+            TakeHandlerErrors();
         }
 
         public OutlookAlertHistory[] Alerts()

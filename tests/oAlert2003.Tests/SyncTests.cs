@@ -30,9 +30,7 @@ namespace oAlert2003.Tests
         public SyncTests(OutlookSession session)
         {
             this.session = session;
-            Settings.Default.Reset();
             session.SignIn();
-            session.TakeMessages();
         }
 
         private Ol.Explorer Explorer

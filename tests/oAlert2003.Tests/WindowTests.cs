@@ -27,15 +27,10 @@ namespace oAlert2003.Tests
         public WindowTests(OutlookSession session)
         {
             this.session = session;
-            Settings.Default.Reset();
             session.SignIn();
             // Saving an appointment then syncs nothing of itself: only the Sync window sends.
             Settings.Default.ToSyncAppointment = false;
             Settings.Default.IsAutoSyncOn = false;
-            Settings.Default.AlertPeriodStart = Settings.Default.AlertPeriodEnd = DateTime.Today;
-            session.Reply = DialogResult.OK;
-            session.TakeMessages();
-            session.TakeHandlerErrors();
         }
 
         private static T Get<T>(object form, string field)
