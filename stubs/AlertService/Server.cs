@@ -1,3 +1,4 @@
+// Part of the plain stand-in of the vendor's sign-in and notification service (see Program.cs).
 using System;
 using System.Collections.Generic;
 using System.IO;
