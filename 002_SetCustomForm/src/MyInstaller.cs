@@ -92,6 +92,10 @@ namespace SetCustomForm
 
             RegistryKey readKey = customFormKeys.CreateSubKey(READ_KEY);
             readKey.SetValue(STOCK_ITEM_TO_OVERRIDE, ItemValueForRead, RegistryValueKind.Binary);
+
+            readKey.Close();
+            composeKey.Close();
+            customFormKeys.Close();
         }
 
         /// <summary>
@@ -103,9 +107,10 @@ namespace SetCustomForm
             // never created the key.
             RegistryKey customFormKeys = Registry.CurrentUser.CreateSubKey(CUSTOM_FORM_KEY);
             // Deletes the whole Compose and Read subkeys, including any other values stored in
-            // them, but leaves Custom Forms in place.
-            customFormKeys.DeleteSubKey(COMPOSE_KEY);
-            customFormKeys.DeleteSubKey(READ_KEY);
+            // them, but leaves Custom Forms in place. A subkey that is already gone is no error.
+            customFormKeys.DeleteSubKey(COMPOSE_KEY, false);
+            customFormKeys.DeleteSubKey(READ_KEY, false);
+            customFormKeys.Close();
         }
         #endregion
 

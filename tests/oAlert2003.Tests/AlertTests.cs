@@ -4,6 +4,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Office.Core;
+using Microsoft.Win32;
+using OutlookHost;
 using Xunit;
 using Ol = Microsoft.Office.Interop.Outlook;
 using Settings = oAlert2003.Properties.Settings;
@@ -110,6 +112,38 @@ namespace oAlert2003.Tests
             Assert.Equal(sent ? 1 : 0, AlertsDuring(() => ReceiveMail("Someone", address, subject)).Length);
         }
 
+        [Fact]
+        public void NewItemThatIsNoMailIsSkipped()
+        {
+            Assert.Empty(AlertsDuring(() => session.Outlook.ReceiveMail((Ol.TaskItem)session.Outlook.CreateItem(Ol.OlItemType.olTaskItem))));
+            Assert.Empty(session.TakeHandlerErrors());
+        }
+
+        [Fact]
+        public void SenderFilterWithNoSendersSavedLetsNoMailThrough()
+        {
+            Settings.Default.IsEmailSenderFilterOn = true;
+            Settings.Default.EmailSenderList = null;   // as RunFirstTime leaves it
+
+            Assert.Empty(AlertsDuring(() => ReceiveMail("Ann Lee", "ann@example.com", "Hello")));
+            Assert.Empty(session.TakeHandlerErrors());
+        }
+
+        [Fact]
+        public void NewMailIsAlertedWhenOutlookHasNoProfile()
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(ProfileAccount.AccountsKey);
+            try
+            {
+                Assert.Equal(new[] { "M Pat Doe: Email: pat.mobile@example.com" },
+                    AlertsDuring(() => ReceiveMail("Ann Lee", "ann@example.com", "Hello")));
+            }
+            finally
+            {
+                ProfileAccount.Write("Pat Doe", "pat@example.com");
+            }
+        }
+
         [Theory]
         [InlineData("pat@example.com", "M Pat Doe: Email: pat.mobile@example.com")]
         [InlineData("ann@example.com", "M Pat Doe: Email: pat.mobile@example.com; Email: pat@example.com")]
@@ -157,6 +191,23 @@ namespace oAlert2003.Tests
         }
 
         [Fact]
+        public void ContactsFolderWithADistributionListStillListsTheContacts()
+        {
+            Ol.DistListItem list = session.Run(() => (Ol.DistListItem)session.Outlook.CreateItem(Ol.OlItemType.olDistributionListItem));
+            session.Run(() => list.Save());
+            try
+            {
+                session.Run(() => ContactHelper.BuildContactLookupTable());
+            }
+            finally
+            {
+                session.Run(() => list.Delete());
+            }
+
+            Assert.Equal(2, AlertsDuring(() => session.Outlook.FireReminder(NewTask(OutlookSession.ContactName))).Length);
+        }
+
+        [Fact]
         public void AppointmentReminderUsesTheItemsOwnDeviceChoices()
         {
             Settings.Default.MyEmailAccount2 = "pat.work@example.com";
@@ -182,6 +233,7 @@ namespace oAlert2003.Tests
             Ol.ContactItem chris = session.Run(() => session.Outlook.Session.GetDefaultFolder(Ol.OlDefaultFolders.olFolderContacts)
                 .Items.Cast<Ol.ContactItem>().First(c => c.FullName == OutlookSession.ContactName));
             chris.OtherFaxNumber = "555";
+            chris.MobileTelephoneNumber = "+1 (800) 555-0199";   // the country code is dropped
             try
             {
                 Assert.Equal(new[] { "T Pat Doe: Email: pat.mobile@example.com", "T Chris Roe: Phone: 8005550199; Email: chris@example.com" },
@@ -190,6 +242,7 @@ namespace oAlert2003.Tests
             finally
             {
                 chris.OtherFaxNumber = null;
+                chris.MobileTelephoneNumber = "8005550199";
             }
             Assert.Equal(new[] { "Task|self|OK|OK", "Task|To:Chris Roe|Parial OK. Some devices were skipped.|The Other fax number 555 is invalid." },
                 Rows());
@@ -262,6 +315,9 @@ namespace oAlert2003.Tests
                 Invoke(Monitor, "OnKeyPress", new KeyPressEventArgs((char)27));
                 Assert.False(Monitor.Visible);
                 Assert.False(Monitor.IsDisposed);
+                FormClosingEventArgs shutdown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+                Invoke(Monitor, "OnFormClosing", shutdown);
+                Assert.False(shutdown.Cancel);
 
                 ToolStripButton(Monitor, "cmdClearList").PerformClick();
                 Assert.Equal(0, Monitor.gvInfo.Rows.Count);

@@ -93,6 +93,7 @@ namespace oAlert2003.Tests
 
             Assert.Null(InProcessFormValue("Compose"));
             Assert.Null(InProcessFormValue("Read"));
+            installer.Rollback(state);   // the keys are gone already
         }
     }
 }

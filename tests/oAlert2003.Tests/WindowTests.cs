@@ -328,11 +328,32 @@ namespace oAlert2003.Tests
         }
 
         [Fact]
+        public void ClosingTheWindowWhileItListsStopsTheList()
+        {
+            DateTime day = DateTime.Today.AddYears(2).AddDays(26);
+            Ol.AppointmentItem[] items = NewAppointments(day, "One", "Two", "Three");
+            session.Run(() =>
+            {
+                Click("Sync");
+                Form form = SyncForm.Singleton;
+                Get<DateTimePicker>(form, "dtpBeginDate").Value = day;
+                Get<DateTimePicker>(form, "dtpEndDate").Value = day;
+                // The user closes the window with its title bar button while the rows are added.
+                form.BeginInvoke((MethodInvoker)form.Close);
+                Get<Button>(form, "cmdList").PerformClick();
+            });
+            Delete(items);
+            Assert.Empty(session.TakeMessages());
+        }
+
+        [Fact]
         public void SyncRefusesMoreAppointmentsThanMaxBatchSize()
         {
             int max = int.Parse(ConfigurationManager.AppSettings["MaxBatchSize"]);
             DateTime day = DateTime.Today.AddYears(2).AddDays(30);
             Ol.AppointmentItem[] items = NewAppointments(day, Enumerable.Repeat("Busy", max + 1).ToArray());
+            Ol.AppointmentItem[] listed = NewAppointments(day.AddDays(-1), "Listed");
+            string refused = string.Format("There are too many appointments.\n\nPlease narrow down date range.\n{0} record(s) at a time.", max);
             session.Run(() =>
             {
                 Form form = ListForSync(day, day);
@@ -341,9 +362,21 @@ namespace oAlert2003.Tests
                 Assert.False(Get<ToolStripButton>(form, "cmdSync").Enabled);
                 form.Close();
             });
-            Delete(items);
-            Assert.Equal(new[] { string.Format("There are too many appointments.\n\nPlease narrow down date range.\n{0} record(s) at a time.", max) },
-                session.TakeMessages());
+            Assert.Equal(new[] { refused }, session.TakeMessages());
+
+            // A refused range after a listed one leaves Sync on the listed rows.
+            session.Reply = DialogResult.Yes;
+            session.Run(() =>
+            {
+                Form form = ListForSync(day.AddDays(-1), day.AddDays(-1));
+                ListForSync(day, day);
+                Get<ToolStripButton>(form, "cmdSync").PerformClick();
+                form.Close();
+            });
+            Delete(items.Concat(listed));
+            Dictionary<string, AlertService.Reminder> reminders = session.Service.GetReminders(OutlookSession.MemberId);
+            Assert.True(reminders.ContainsKey(listed[0].EntryID));
+            Assert.False(reminders.ContainsKey(items[0].EntryID));
         }
 
         [Fact]

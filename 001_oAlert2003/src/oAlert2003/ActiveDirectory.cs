@@ -25,19 +25,21 @@ namespace oAlert2003
         {
             Microsoft.Office.Interop.Outlook.ContactItem mycontact = null;
             string path = recipient.Address;
-            // The address is split on '/', and the second segment and the last one are both read
-            // as "key=value". An address with no '/' makes splitter[1] throw, and this happens
-            // before the try block.
-            string[] splitter = path.Split('/');
-            // IndexOf returns -1 when there is no '=', so the +1 makes Substring start at 0 and
-            // take the whole segment.
-            int intStartText1 = splitter[1].IndexOf("=") + 1;
-            int intStartText2 = splitter[splitter.Length - 1].IndexOf("=") + 1;
-            string domain = splitter[1].Substring(intStartText1);
-            string loginId = splitter[splitter.Length - 1].Substring(intStartText2);
+            string domain = null;
+            string loginId = null;
 
             try
             {
+                // The address is split on '/', and the second segment and the last one are both
+                // read as "key=value". An address with no '/' throws here and is logged below.
+                string[] splitter = path.Split('/');
+                // IndexOf returns -1 when there is no '=', so the +1 makes Substring start at 0 and
+                // take the whole segment.
+                int intStartText1 = splitter[1].IndexOf("=") + 1;
+                int intStartText2 = splitter[splitter.Length - 1].IndexOf("=") + 1;
+                domain = splitter[1].Substring(intStartText1);
+                loginId = splitter[splitter.Length - 1].Substring(intStartText2);
+
                 DirectoryEntry entry = new DirectoryEntry(string.Format("LDAP://DC={0},DC=com", domain));
                 // loginId is escaped so that characters in the address cannot change the filter's
                 // structure.
@@ -59,6 +61,8 @@ namespace oAlert2003
                     mycontact.BusinessFaxNumber = GetEntry(sr, DEVICE_FAX);
                     mycontact.OtherFaxNumber = GetEntry(sr, DEVICE_OTHER_FAX);
                 }
+                search.Dispose();
+                entry.Dispose();
             }
             catch (Exception ex)
             {

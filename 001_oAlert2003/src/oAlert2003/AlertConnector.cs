@@ -192,6 +192,7 @@ namespace oAlert2003
                 AlertWS.Person contact = new AlertWS.Person();
                 contact.FullName = one.FullName;
                 contact.Devices = new DeviceCommon().BuildContactDevices(one, htMemberDeviceFlag, out deviceError);
+                wsReturn = null;
 
                 //Send alert if has any device
                 if (contact.Devices.Length > 0)
@@ -216,8 +217,6 @@ namespace oAlert2003
                         wsReturn = ex.Message;
                     }
                 }
-                // wsReturn is not reset inside the loop, so a contact with no devices is traced
-                // and reported with the previous contact's result.
                 Trace(package.EntryId, "To:" + contact.FullName, alertType, package.Subject, wsReturn, deviceError);
                 if (!String.IsNullOrEmpty(wsReturn)) deviceErrors.AppendLine(wsReturn);
             }

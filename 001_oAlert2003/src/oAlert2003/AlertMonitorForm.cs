@@ -60,7 +60,9 @@ namespace oAlert2003
         private void AlertMonitorForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Cancelling keeps the instance alive, so Singleton keeps returning the same window
-            // and its rows survive being closed.
+            // and its rows survive being closed by the user. A session end or an exit closes it.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;    // stop form being closed 
             this.Hide();    // hide the form instead
         }

@@ -41,11 +41,12 @@ namespace oAlert2003
 
             NameSpace nameSpace = Globals.ThisAddIn.Application.GetNamespace("mapi");
             MAPIFolder folder = nameSpace.GetDefaultFolder(OlDefaultFolders.olFolderContacts);
-            // Enumerating as ContactItem makes the loop throw if the folder holds an item of
-            // another type, such as a distribution list.
-            foreach (ContactItem contactItem in folder.Items)
+            // Items of another type, such as a distribution list, are skipped.
+            foreach (object folderItem in folder.Items)
             {
-                AddOneEntryIntoContactLookupTable(contactItem);
+                ContactItem contactItem = folderItem as ContactItem;
+                if (contactItem != null)
+                    AddOneEntryIntoContactLookupTable(contactItem);
             }
         }
 

@@ -478,9 +478,10 @@ namespace oAlert2003
 
         public static bool IsCreatedWithoutCustomForm(UserProperties prop)
         {
-            // Any value other than FLAG_CREATE counts as created without the custom form. ToString
-            // on a missing or null Flag value throws.
-            return (prop[FLAG].Value.ToString() != FLAG_CREATE);
+            // A missing or null Flag, or any value other than FLAG_CREATE, counts as created
+            // without the custom form.
+            UserProperty flag = prop[FLAG];
+            return (flag == null || flag.Value == null || flag.Value.ToString() != FLAG_CREATE);
         }
 
         /// <summary>

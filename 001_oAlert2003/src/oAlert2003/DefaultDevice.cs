@@ -301,8 +301,8 @@ namespace oAlert2003
         }
 
         /// <summary>
-        /// Normalization keeps only the first ten characters after stripping separators. For
-        /// example, "(555) 123-4567 x89" becomes "5551234567x89" and is then cut to "5551234567",
+        /// Normalization keeps only the first ten characters after stripping separators and a
+        /// leading country code 1 ("+1 (555) 123-4567" gives "5551234567"). For example, "(555) 123-4567 x89" becomes "5551234567x89" and is then cut to "5551234567",
         /// which drops the extension. Letters or other signs within the first ten are kept and left
         /// for the US phone check to reject.
         /// </summary>
@@ -311,6 +311,10 @@ namespace oAlert2003
             // strip all spaces, periods, hyphens and parenthesis
             string normalizedPhoneNumber =
                   System.Text.RegularExpressions.Regex.Replace(phoneNumber, "[ \\(\\)\\-\\.]", string.Empty);
+
+            // drop a leading US country code, as in +1 555 123 4567
+            normalizedPhoneNumber =
+                  System.Text.RegularExpressions.Regex.Replace(normalizedPhoneNumber, "^\\+?1(?=\\d{10})", string.Empty);
 
             // remove the extension in xxxxxxxxxx ext nnn
             return (normalizedPhoneNumber.Length > 10) ?

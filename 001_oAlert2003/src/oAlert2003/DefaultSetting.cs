@@ -64,6 +64,10 @@ namespace oAlert2003
 		/// </summary>
 		public static void GetEmailSenderList(ref Hashtable htEmailAddress, ref Hashtable htDomainName)
 		{
+			// RunFirstTime leaves the list null until a sender is saved.
+			if (Properties.Settings.Default.EmailSenderList == null)
+				return;
+
 			foreach (string senderSetting in Properties.Settings.Default.EmailSenderList)
 			{
 				string[] array = senderSetting.Split(Name_EmailAddress_Delimiter);
@@ -165,8 +169,7 @@ namespace oAlert2003
 			Properties.Settings.Default.SelectContactSmsPlus = false;
 			Properties.Settings.Default.SelectContactIM = false;
 
-			// EmailSenderList becomes null here, and GetEmailSenderList's foreach throws
-			// NullReferenceException on a null list.
+			// EmailSenderList becomes null here; GetEmailSenderList then finds no senders.
 			Properties.Settings.Default.LengthOfEmailBodyToBeSent = 0;
 			Properties.Settings.Default.IsEmailSenderFilterOn = false;
 			Properties.Settings.Default.EmailSenderList = null;

@@ -35,6 +35,8 @@ namespace oAlert2003
         {
             Hashtable accounts = new Hashtable();
             RegistryKey subKeyOutlookAccount = Registry.CurrentUser.OpenSubKey(KEY_OUTLOOK_ACCOUNT);
+            // A user with no Outlook profile has no accounts.
+            if (subKeyOutlookAccount == null) return accounts;
             string[] filenames = subKeyOutlookAccount.GetSubKeyNames();
 
             foreach (string filename in filenames)
@@ -56,7 +58,9 @@ namespace oAlert2003
                 {
                     accounts.Add(emailAddress, "");
                 }
+                rKey.Close();
             }
+            subKeyOutlookAccount.Close();
 
             return accounts;
         }
@@ -106,6 +110,7 @@ namespace oAlert2003
                             string displayNameByEid = fullName.Substring(pos, fullName.Length - pos - 1);
                             displayName = displayNameByEid;
                         }                        
+                        AD.Dispose();
                         
                         emailAddress = RegBinaryToString((byte[]) rKey.GetValue(EXCHANGE_EMAIL));
 
@@ -125,7 +130,9 @@ namespace oAlert2003
                         posEmail = dtEmail.Rows.Count - 1;
                         emailAddress = null;
                     }
+                    rKey.Close();
                 }
+                subKeyOutlookAccount.Close();
             }
             catch (Exception e)
             {

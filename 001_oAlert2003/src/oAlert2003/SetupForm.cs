@@ -1113,9 +1113,9 @@ namespace oAlert2003 {
             // a same-day range, e.g. 9:00 AM to 9:00 PM. Otherwise the period wraps past midnight,
             // e.g. 9:00 PM to 9:00 AM the next day. An end of exactly 12:00 AM is shown as "to
             // Midnight".
-            if (dtpBeginTime.Value == dtpEndTime.Value)
+            if (dtpBeginTime.Value.TimeOfDay == dtpEndTime.Value.TimeOfDay)
                 lblAlertPeriod.Text = "Time period is Whole Day";
-            else if (dtpBeginTime.Value.CompareTo(dtpEndTime.Value) < 0)
+            else if (dtpBeginTime.Value.TimeOfDay.CompareTo(dtpEndTime.Value.TimeOfDay) < 0)
                 lblAlertPeriod.Text = string.Format("Time period is {0:t} to {1:t}", dtpBeginTime.Value, dtpEndTime.Value);
             else if (dtpEndTime.Value.ToString("t") == "12:00 AM")
                 lblAlertPeriod.Text = string.Format("Time period is {0:t} to Midnight", dtpBeginTime.Value);

@@ -62,8 +62,10 @@ namespace oAlert2003
         }
         private void SyncForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Lets the next Singleton call build a fresh form once this one is closing.
+            // Lets the next Singleton call build a fresh form once this one is closing, and stops a
+            // list or sync that is still running on its grid.
             singletonForm = null;
+            toContinue = false;
         }
         #endregion
 
@@ -222,16 +224,18 @@ namespace oAlert2003
 
                 Outlook.NameSpace outlookNamespace = Globals.ThisAddIn.Application.GetNamespace("mapi");
                 Outlook.MAPIFolder folder = outlookNamespace.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderCalendar);
-                items = folder.Items.Restrict(filter);
+                // Kept apart until the range is accepted, so a refused range leaves Sync on the
+                // listed rows' items.
+                Outlook.Items found = folder.Items.Restrict(filter);
 
                 lblDateRangeSelected.Text = (dtpBeginDate.Value == dtpEndDate.Value) ?
                     string.Format("{0:MMM d, yyyy}", dtpBeginDate.Value) :
                     string.Format("{0:MMM d, yyyy} - {1:MMM d, yyyy}", dtpBeginDate.Value, dtpEndDate.Value);
                 // The count is shown even when the range is refused below.
-                lblFound.Text = items.Count.ToString();
+                lblFound.Text = found.Count.ToString();
 
                 // Stops before any rows are loaded; the grid keeps its previous rows.
-                if (items.Count > maxBatchSize)
+                if (found.Count > maxBatchSize)
                 {
                     Cursor = Cursors.Default;
                     MessageBox.Show("There are too many appointments.\n\nPlease narrow down date range.\n" +
@@ -239,6 +243,7 @@ namespace oAlert2003
                         UiSetting.CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
+                items = found;
 
                 // Sorting here fixes the order GetFirst/GetNext will return, both for the grid and
                 // later for sync.

@@ -271,6 +271,7 @@ namespace oAlert2003
             if (btnCheckAlertsPreRequisite != null) Marshal.ReleaseComObject(btnCheckAlertsPreRequisite);
             if (btnFaq != null) Marshal.ReleaseComObject(btnFaq);
             if (btnHowDoI != null) Marshal.ReleaseComObject(btnHowDoI);
+            if (btnSetup != null) Marshal.ReleaseComObject(btnSetup);
             if (btnSync != null) Marshal.ReleaseComObject(btnSync);
             if (openInspectors != null) Marshal.ReleaseComObject(openInspectors);
             if (calendarFolder != null) Marshal.ReleaseComObject(calendarFolder);
@@ -282,7 +283,6 @@ namespace oAlert2003
             btnContactUs = null;
             btnCheckAlertsPreRequisite = null;
             btnFaq = null;
-            // btnSetup is cleared without ReleaseComObject being called on it.
             btnSetup = null;
             btnSync = null;
             openInspectors = null;
@@ -310,10 +310,11 @@ namespace oAlert2003
 
             for (int x = 0; x < entryIdArr.Length; x++)
             {
-                // Every ID is cast to MailItem, so a new item of another type, such as a meeting
-                // request, throws here.
-                Microsoft.Office.Interop.Outlook.MailItem mail = (Microsoft.Office.Interop.Outlook.MailItem)
-                    Application.Session.GetItemFromID(entryIdArr[x], inbox.StoreID);
+                // A new item of another type, such as a meeting request, gets no mail alert.
+                Microsoft.Office.Interop.Outlook.MailItem mail =
+                    Application.Session.GetItemFromID(entryIdArr[x], inbox.StoreID) as Microsoft.Office.Interop.Outlook.MailItem;
+                if (mail == null)
+                    continue;
 
                 // With a filter on, the mail must pass it; with both on, it must pass both, the
                 // sender whitelist and the subject phrases.
@@ -347,9 +348,9 @@ namespace oAlert2003
             // caused by a reminder expired event
             if (item is Microsoft.Office.Interop.Outlook.AppointmentItem)
             {
-                // Add throws if this EntryID is already waiting, which happens when a reminder
-                // fires again before the matching ItemChanged arrives to remove it.
-                htAlertId.Add(((Microsoft.Office.Interop.Outlook.AppointmentItem)item).EntryID, String.Empty);
+                // Set, not Add: a reminder may fire again before the matching ItemChanged removes
+                // the entry.
+                htAlertId[((Microsoft.Office.Interop.Outlook.AppointmentItem)item).EntryID] = String.Empty;
             }
 
             if ((item is Microsoft.Office.Interop.Outlook.AppointmentItem && !Properties.Settings.Default.ToSendAppointmentAlert)
@@ -614,7 +615,7 @@ namespace oAlert2003
 
             MessageBox.Show(
                 msg, "6Alert6", MessageBoxButtons.OK, 
-                bNotMet ? MessageBoxIcon.Error : MessageBoxIcon.Exclamation);
+                bNotMet ? MessageBoxIcon.Error : MessageBoxIcon.Information);
 
             if (bIdPasswordMissing)
                 SetupForm.Singleton.InputIdPassword();
@@ -630,12 +631,10 @@ namespace oAlert2003
             if (!string.IsNullOrEmpty(Properties.Settings.Default.DisplayName)
                     && !string.IsNullOrEmpty(Properties.Settings.Default.DisplayEmailAddress))
             {
-                // Name and email are added unencoded, so characters such as "&" or spaces in them
-                // change the query string.
                 url += string.Format("?{0}={1}&{2}={3}", "name", 
-                    Properties.Settings.Default.DisplayName, 
+                    Uri.EscapeDataString(Properties.Settings.Default.DisplayName),
                     "email", 
-                    Properties.Settings.Default.DisplayEmailAddress);
+                    Uri.EscapeDataString(Properties.Settings.Default.DisplayEmailAddress));
             }
             System.Diagnostics.Process.Start(url);
         }

@@ -95,10 +95,10 @@ namespace Microsoft.Office.Interop.Outlook
         #region the stand-in's own members, for the host and tests to act as the user
 
         /// <summary>
-        /// A mail arrives: it is saved into the Inbox (ItemAdd) and NewMailEx is raised with its
-        /// EntryID.
+        /// A mail, or another item such as a request, arrives: it is saved into the Inbox (ItemAdd)
+        /// and NewMailEx is raised with its EntryID.
         /// </summary>
-        public void ReceiveMail(MailItem mail)
+        public void ReceiveMail(OutlookItem mail)
         {
             if (mail == null)
                 throw new ArgumentNullException("mail");
@@ -139,6 +139,8 @@ namespace Microsoft.Office.Interop.Outlook
                     return new MailItem(this);
                 case OlItemType.olContactItem:
                     return new ContactItem(this);
+                case OlItemType.olDistributionListItem:
+                    return new DistListItem(this);
                 default:
                     throw new ArgumentException(string.Format("Outlook: cannot create an item of type {0}.", itemType));
             }

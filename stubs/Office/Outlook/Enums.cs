@@ -17,7 +17,8 @@ namespace Microsoft.Office.Interop.Outlook
         olMailItem = 0,
         olAppointmentItem = 1,
         olContactItem = 2,
-        olTaskItem = 3
+        olTaskItem = 3,
+        olDistributionListItem = 7
     }
 
     public enum OlImportance

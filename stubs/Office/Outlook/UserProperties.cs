@@ -21,8 +21,8 @@ namespace Microsoft.Office.Interop.Outlook
         }
 
         /// <summary>
-        /// The field named index (any case), or the index-th field (1-based) for a number; throws
-        /// when there is none.
+        /// The field named index (any case), null when the item has no such field, as in Outlook;
+        /// or the index-th field (1-based) for a number, which throws when there is none.
         /// </summary>
         public UserProperty this[object index]
         {
@@ -36,11 +36,7 @@ namespace Microsoft.Office.Interop.Outlook
                     return list[position - 1];
                 }
 
-                string name = Convert.ToString(index, CultureInfo.InvariantCulture);
-                UserProperty property = Find(name);
-                if (property == null)
-                    throw new ArgumentException(string.Format("Outlook: the item has no user property \"{0}\".", name));
-                return property;
+                return Find(Convert.ToString(index, CultureInfo.InvariantCulture));
             }
         }
 
