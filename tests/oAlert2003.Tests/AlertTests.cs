@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Specialized;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Office.Core;
 using Microsoft.Win32;
 using OutlookHost;
 using Xunit;
+using static oAlert2003.Tests.OutlookSession;
 using Ol = Microsoft.Office.Interop.Outlook;
 using Settings = oAlert2003.Properties.Settings;
 
@@ -186,7 +186,7 @@ namespace oAlert2003.Tests
             Assert.False(session.Service.GetReminders(OutlookSession.MemberId).ContainsKey(appointment.EntryID));
             Assert.Empty(session.TakeHandlerErrors());
 
-            session.Run(() => Invoke(Monitor.gvInfo, "OnCellContentClick", new DataGridViewCellEventArgs(1, 1)));
+            session.Run(() => Raise(Monitor.gvInfo, "OnCellContentClick", new DataGridViewCellEventArgs(1, 1)));
             Assert.Same(appointment, session.Outlook.Inspectors[session.Outlook.Inspectors.Count].CurrentItem);
         }
 
@@ -306,20 +306,20 @@ namespace oAlert2003.Tests
                 Assert.True(Monitor.Visible);
 
                 int width = Monitor.gvInfo.Columns[4].Width;
-                ToolStripButton(Monitor, "cmdResizeLayout").PerformClick();
+                Get<ToolStripButton>(Monitor, "cmdResizeLayout").PerformClick();
                 Assert.NotEqual(width, Monitor.gvInfo.Columns[4].Width);
 
-                Invoke(Monitor.gvInfo, "OnCellContentClick", new DataGridViewCellEventArgs(1, 0));
+                Raise(Monitor.gvInfo, "OnCellContentClick", new DataGridViewCellEventArgs(1, 0));
                 Assert.Same(task, session.Outlook.Inspectors[session.Outlook.Inspectors.Count].CurrentItem);
 
-                Invoke(Monitor, "OnKeyPress", new KeyPressEventArgs((char)27));
+                Raise(Monitor, "OnKeyPress", new KeyPressEventArgs((char)27));
                 Assert.False(Monitor.Visible);
                 Assert.False(Monitor.IsDisposed);
                 FormClosingEventArgs shutdown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
-                Invoke(Monitor, "OnFormClosing", shutdown);
+                Raise(Monitor, "OnFormClosing", shutdown);
                 Assert.False(shutdown.Cancel);
 
-                ToolStripButton(Monitor, "cmdClearList").PerformClick();
+                Get<ToolStripButton>(Monitor, "cmdClearList").PerformClick();
                 Assert.Equal(0, Monitor.gvInfo.Rows.Count);
             });
         }
@@ -333,19 +333,9 @@ namespace oAlert2003.Tests
                 task = NewTask();
                 session.Outlook.FireReminder(task);
                 task.Delete();
-                Invoke(Monitor.gvInfo, "OnCellContentClick", new DataGridViewCellEventArgs(1, 0));
+                Raise(Monitor.gvInfo, "OnCellContentClick", new DataGridViewCellEventArgs(1, 0));
             });
             Assert.Equal(new[] { "The original task item cannot be found" }, session.TakeMessages());
-        }
-
-        private static ToolStripButton ToolStripButton(Form form, string name)
-        {
-            return (ToolStripButton)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static void Invoke(object control, string method, EventArgs e)
-        {
-            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
         }
     }
 }

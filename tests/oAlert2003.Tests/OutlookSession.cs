@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -33,6 +34,8 @@ namespace oAlert2003.Tests
         public const string MemberId = "tester";
         public const string MemberPassword = "secret";
         public const string ContactName = "Chris Roe";
+
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
 
         public readonly Server Service;
         public Ol.Application Outlook;
@@ -164,6 +167,18 @@ namespace oAlert2003.Tests
             Reply = DialogResult.OK;
             TakeMessages();
             TakeHandlerErrors();
+        }
+
+        /// <summary>A form's private field (its controls), as the user sees them.</summary>
+        public static T Get<T>(object form, string field)
+        {
+            return (T)form.GetType().GetField(field, Private).GetValue(form);
+        }
+
+        /// <summary>Raises a control's event through its protected On... method, as a click or key does.</summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, Private, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
         }
 
         public OutlookAlertHistory[] Alerts()

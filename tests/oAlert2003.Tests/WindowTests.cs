@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Office.Core;
 using Xunit;
+using static oAlert2003.Tests.OutlookSession;
 using Ol = Microsoft.Office.Interop.Outlook;
 using Settings = oAlert2003.Properties.Settings;
 
@@ -21,7 +22,6 @@ namespace oAlert2003.Tests
     [Collection("Outlook")]
     public class WindowTests
     {
-        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
         private readonly OutlookSession session;
 
         public WindowTests(OutlookSession session)
@@ -31,16 +31,6 @@ namespace oAlert2003.Tests
             // Saving an appointment then syncs nothing of itself: only the Sync window sends.
             Settings.Default.ToSyncAppointment = false;
             Settings.Default.IsAutoSyncOn = false;
-        }
-
-        private static T Get<T>(object form, string field)
-        {
-            return (T)form.GetType().GetField(field, Private).GetValue(form);
-        }
-
-        private static void Raise(Control control, string method, EventArgs e)
-        {
-            control.GetType().GetMethod(method, Private, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
         }
 
         private CommandBarPopup Menu()

@@ -98,16 +98,16 @@ namespace Microsoft.Office.Interop.Outlook
         /// A mail, or another item such as a request, arrives: it is saved into the Inbox (ItemAdd)
         /// and NewMailEx is raised with its EntryID.
         /// </summary>
-        public void ReceiveMail(OutlookItem mail)
+        public void ReceiveMail(OutlookItem item)
         {
-            if (mail == null)
-                throw new ArgumentNullException("mail");
-            if (mail.EntryID != null)
-                throw new ArgumentException("Outlook: the mail has already arrived.", "mail");
+            if (item == null)
+                throw new ArgumentNullException("item");
+            if (item.EntryID != null)
+                throw new ArgumentException("Outlook: the item has already arrived.", "item");
 
-            mail.TargetFolder = session.GetDefaultFolder(OlDefaultFolders.olFolderInbox);
-            mail.Save();
-            Handlers.Raise("NewMailEx", NewMailEx, mail.EntryID);
+            item.TargetFolder = session.GetDefaultFolder(OlDefaultFolders.olFolderInbox);
+            item.Save();
+            Handlers.Raise("NewMailEx", NewMailEx, item.EntryID);
         }
 
         /// <summary>

@@ -7,9 +7,6 @@ namespace Microsoft.Office.Interop.Outlook
         internal DistListItem(Application application)
             : base(application, "IPM.DistList", OlDefaultFolders.olFolderContacts)
         {
-            DLName = string.Empty;
         }
-
-        public string DLName { get; set; }
     }
 }
