@@ -37,11 +37,11 @@ namespace oAlert2003
             RegistryKey subKeyOutlookAccount = Registry.CurrentUser.OpenSubKey(KEY_OUTLOOK_ACCOUNT);
             // A user with no Outlook profile has no accounts.
             if (subKeyOutlookAccount == null) return accounts;
-            string[] filenames = subKeyOutlookAccount.GetSubKeyNames();
+            string[] accountKeyNames = subKeyOutlookAccount.GetSubKeyNames();
 
-            foreach (string filename in filenames)
+            foreach (string accountKeyName in accountKeyNames)
             {
-                RegistryKey rKey = subKeyOutlookAccount.OpenSubKey(filename);
+                RegistryKey rKey = subKeyOutlookAccount.OpenSubKey(accountKeyName);
                 string classId = rKey.GetValue(NAME_CLASS_ID).ToString();
                 string emailAddress = null;
 
@@ -80,11 +80,11 @@ namespace oAlert2003
             try
             {
                 RegistryKey subKeyOutlookAccount = Registry.CurrentUser.OpenSubKey(KEY_OUTLOOK_ACCOUNT);
-                string[] filenames = subKeyOutlookAccount.GetSubKeyNames();
+                string[] accountKeyNames = subKeyOutlookAccount.GetSubKeyNames();
 
-                foreach (string filename in filenames)
+                foreach (string accountKeyName in accountKeyNames)
                 {
-                    RegistryKey rKey = subKeyOutlookAccount.OpenSubKey(filename);
+                    RegistryKey rKey = subKeyOutlookAccount.OpenSubKey(accountKeyName);
                     string classId = rKey.GetValue(NAME_CLASS_ID).ToString();
 
                     if (classId == POP3_CLASS_ID)

@@ -183,14 +183,14 @@ namespace oAlert2003
             if (item.IsRecurring)
             {
                 RecurrencePattern rp = item.GetRecurrencePattern();
-                string cloudRepeatOption = null;
+                string repeatOption = null;
                 bool isRepeatingAtLastWeek = false;
-                string jhepOption = MyRecurrence.ConvertToRepeatOption(rp, item.Start
-                        , ref cloudRepeatOption, ref isRepeatingAtLastWeek);
+                string conversionMessage = MyRecurrence.ConvertToRepeatOption(rp, item.Start
+                        , ref repeatOption, ref isRepeatingAtLastWeek);
 
-                if (cloudRepeatOption == "None")
+                if (repeatOption == "None")
                 {
-                    errorMessage = jhepOption;
+                    errorMessage = conversionMessage;
                     return null;
                 }
 
@@ -203,7 +203,7 @@ namespace oAlert2003
                     // rejected, depending on the AjustRecurrenceDifference setting.
                     if (Properties.Settings.Default.AjustRecurrenceDifference)
                     {
-                        repeatEndDate = GetDefaultEndDate(item.Start, cloudRepeatOption);
+                        repeatEndDate = GetDefaultEndDate(item.Start, repeatOption);
                     }
                     else
                     {
@@ -223,7 +223,7 @@ namespace oAlert2003
 						String.Format("It should be earlier later than {0:d}.", latestDate), 5);
 					return null;
 				}
-                if (cloudRepeatOption == "Daily")
+                if (repeatOption == "Daily")
                 {
                     latestDate = DateTime.Now.AddYears(1);
                     if (repeatEndDate.CompareTo(latestDate) >= 0)
@@ -234,7 +234,7 @@ namespace oAlert2003
                     }
                 }
 
-                calendarEvent.RepeatOptionString = cloudRepeatOption;
+                calendarEvent.RepeatOptionString = repeatOption;
                 calendarEvent.RepeatAtLastWeek = isRepeatingAtLastWeek;
                 calendarEvent.RepeatEndDateString = repeatEndDate.ToString("d");
             }

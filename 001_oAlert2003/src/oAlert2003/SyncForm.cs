@@ -181,17 +181,17 @@ namespace oAlert2003
             row.Cells.Add(checkBoxCell);
 
             // start
-            DataGridViewCell subjectCell = new DataGridViewTextBoxCell();
-            subjectCell.Value = item.Start.ToString();
-            row.Cells.Add(subjectCell);
+            DataGridViewCell startCell = new DataGridViewTextBoxCell();
+            startCell.Value = item.Start.ToString();
+            row.Cells.Add(startCell);
 
             // subject
-            DataGridViewCell startCell = new DataGridViewTextBoxCell();
+            DataGridViewCell subjectCell = new DataGridViewTextBoxCell();
             // Subject is cut to 100 characters and body to 50 for display only; sync reads the
             // full item.
-            startCell.Value = item.Subject != null && item.Subject.Length > 100 ?
+            subjectCell.Value = item.Subject != null && item.Subject.Length > 100 ?
                 item.Subject.Substring(0, 100) : item.Subject;
-            row.Cells.Add(startCell);
+            row.Cells.Add(subjectCell);
 
             // body
             DataGridViewCell bodyCell = new DataGridViewTextBoxCell();
