@@ -40,7 +40,7 @@ namespace oAlert2003
         private void AlertMonitorForm_Load(object sender, EventArgs e)
         {
             gvInfo.AlternatingRowsDefaultCellStyle.BackColor = UiSetting.AlternatingRowBackColor;
-            gvInfo.ColumnHeadersHeight = this.Font.Height + 10;
+            gvInfo.ColumnHeadersHeight = this.Font.Height + UiSetting.GRID_HEADER_HEIGHT_COMPENSATION;
             // Fills the space under the toolstrip: with a 366 client height and a 25 toolstrip,
             // 366 - 25 - 4 = 337.
             gvInfo.Height = this.ClientSize.Height - this.toolStrip1.Height - 4;

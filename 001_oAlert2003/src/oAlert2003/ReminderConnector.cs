@@ -148,7 +148,7 @@ namespace oAlert2003
         /// Set once, at construction, to five years from then; the daily-recurrence branch lowers
         /// it to one year, and that lower value stays for later calls on the same instance.
         /// </summary>
-        private DateTime latestDate = DateTime.Now.AddYears(5);
+        private DateTime latestDate = DateTime.Now.AddYears(Notification.Common.GlobalSetting.MAX_YEARS_FROM_NOW);
         private string errorMessage = null;
         
         private AlertWS.CalendarEvent BuildCalendarEvent(AppointmentItem item)
@@ -165,7 +165,7 @@ namespace oAlert2003
             if (startTime.CompareTo(latestDate) > 0)
             {
                 errorMessage = String.Format("Start time is more than {0} years away from now.\n" +
-                 String.Format("It should be earlier later than {0:d}.", latestDate), 5);
+                 String.Format("It should be earlier later than {0:d}.", latestDate), Notification.Common.GlobalSetting.MAX_YEARS_FROM_NOW);
                 return null;
             }
 
@@ -220,7 +220,7 @@ namespace oAlert2003
                 if (repeatEndDate.CompareTo(latestDate) > 0)
 				{
 					errorMessage = String.Format("End date is {0} or more than {0} years away from now.\n" +
-						String.Format("It should be earlier later than {0:d}.", latestDate), 5);
+						String.Format("It should be earlier later than {0:d}.", latestDate), Notification.Common.GlobalSetting.MAX_YEARS_FROM_NOW);
 					return null;
 				}
                 if (repeatOption == "Daily")
@@ -266,8 +266,9 @@ namespace oAlert2003
                 sb.Append((sb.Length > 0) ? "\n" : "").AppendLine(item.Body.Trim());
             }
 
-            // The description is cut to 1024 characters.
-            return (sb.Length > 1024) ? sb.ToString().Substring(0, 1024) : sb.ToString();
+            // The description is cut to MAX_DESCRIPTION_SIZE (1024) characters.
+            return (sb.Length > Notification.Common.GlobalSetting.MAX_DESCRIPTION_SIZE)
+                ? sb.ToString().Substring(0, Notification.Common.GlobalSetting.MAX_DESCRIPTION_SIZE) : sb.ToString();
         }
 
         /// <summary>

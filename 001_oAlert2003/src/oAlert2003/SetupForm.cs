@@ -668,8 +668,8 @@ namespace oAlert2003 {
             StringCollection lstSender = new StringCollection();
             for (int i = 0; i < gvEmailSender.RowCount; i++) {
                 DataGridViewRow row = gvEmailSender.Rows[i];
-                DataGridViewCell name = gvEmailSender[0, i];
-                DataGridViewCell emailAddress = gvEmailSender[1, i];
+                DataGridViewCell name = gvEmailSender[COL_NAME, i];
+                DataGridViewCell emailAddress = gvEmailSender[COL_EMAILADDRESS, i];
                 if (emailAddress.Value != null) {
                     string sName = name.Value == null ? "" : name.Value.ToString();
                     if (IsValidSenderName(sName)) {

@@ -44,7 +44,7 @@ namespace oAlert2003
 
         private void SyncForm_Load(object sender, EventArgs e)
         {
-            DateTime maxDate = DateTime.Now.AddYears(5);
+            DateTime maxDate = DateTime.Now.AddYears(GlobalSetting.MAX_YEARS_FROM_NOW);
             dtpBeginDate.MinDate = GlobalSetting.EarliestDate;
             dtpBeginDate.MaxDate = maxDate;
             dtpBeginDate.Value = DateTime.Now.AddMonths(-3);
