@@ -172,7 +172,7 @@ namespace oAlert2003
                 ? ((AppointmentItem)item).Recipients
                 : ((TaskItem)item).Recipients;
 
-            string error; ;
+            string error;
             ContactItem[] contacts = ContactHelper.RetriveAllValidContacts(recipients, out error);
 
             // Contact lookup errors are traced even when valid contacts are found as well.
@@ -244,7 +244,7 @@ namespace oAlert2003
             bool isDeviceError = !String.IsNullOrEmpty(deviceError);
 
             // A device error takes priority over a service error in the monitor's comment.
-            string comment = isOk ? "OK" : (isDeviceError ? deviceError.ToString() : wsError);
+            string comment = isOk ? "OK" : (isDeviceError ? deviceError : wsError);
 
             Logger.Write(String.Format("AlertType:{0}\nEntryId:{1}\nWho:{2}\nWhat:{3}\nWS Error:{4}\nDevice Error:{5}\n"
                 , alertType, entryId, who, what, wsError, deviceError));

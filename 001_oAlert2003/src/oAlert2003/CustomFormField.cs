@@ -173,44 +173,44 @@ namespace oAlert2003
             if (page == null)
                 return;
 
-            CheckBox chkMyPhone1 = (CheckBox)((_UserForm) page).Controls._GetItemByName(ChkMyPhone1);
+            CheckBox chkMyPhone1 = (CheckBox)page.Controls._GetItemByName(ChkMyPhone1);
             // A checkbox is enabled only when its settings address is not empty. A null settings
             // value also counts as not empty here.
             chkMyPhone1.Enabled = (Properties.Settings.Default.MyPhoneNumber1 != string.Empty);
 
-            CheckBox chkMyPhone2 = (CheckBox)((_UserForm) page).Controls._GetItemByName(ChkMyPhone2);
+            CheckBox chkMyPhone2 = (CheckBox)page.Controls._GetItemByName(ChkMyPhone2);
             chkMyPhone2.Enabled = (Properties.Settings.Default.MyPhoneNumber2 != string.Empty);
 
-            CheckBox chkMyCell1 = (CheckBox)((_UserForm) page).Controls._GetItemByName(ChkMyCell1);
+            CheckBox chkMyCell1 = (CheckBox)page.Controls._GetItemByName(ChkMyCell1);
             chkMyCell1.Enabled = (Properties.Settings.Default.MyCellNumber1 != string.Empty);
 
-            CheckBox chkMySmsPlus1 = (CheckBox)((_UserForm) page).Controls._GetItemByName(ChkMySmsPlus1);
+            CheckBox chkMySmsPlus1 = (CheckBox)page.Controls._GetItemByName(ChkMySmsPlus1);
             // SMS plus 1 is enabled by cell number 1 because it has no address of its own.
             chkMySmsPlus1.Enabled = (Properties.Settings.Default.MyCellNumber1 != string.Empty);
 
-            CheckBox chkMyCell2 = (CheckBox)((_UserForm) page).Controls._GetItemByName(ChkMyCell2);
+            CheckBox chkMyCell2 = (CheckBox)page.Controls._GetItemByName(ChkMyCell2);
             chkMyCell2.Enabled = (Properties.Settings.Default.MyCellNumber2 != string.Empty);
 
-            CheckBox chkMySmsPlus2 = (CheckBox)((_UserForm) page).Controls._GetItemByName(ChkMySmsPlus2);
+            CheckBox chkMySmsPlus2 = (CheckBox)page.Controls._GetItemByName(ChkMySmsPlus2);
             // SMS plus 2 is enabled by cell number 2.
             chkMySmsPlus2.Enabled = (Properties.Settings.Default.MyCellNumber2 != string.Empty);
 
-            CheckBox chkMyEmail1 = (CheckBox)((_UserForm) page).Controls._GetItemByName(ChkMyEmail1);
+            CheckBox chkMyEmail1 = (CheckBox)page.Controls._GetItemByName(ChkMyEmail1);
             chkMyEmail1.Enabled = (Properties.Settings.Default.MyEmailAccount1 != string.Empty);
 
-            CheckBox chkMyEmail2 = (CheckBox)((_UserForm) page).Controls._GetItemByName(ChkMyEmail2);
+            CheckBox chkMyEmail2 = (CheckBox)page.Controls._GetItemByName(ChkMyEmail2);
             chkMyEmail2.Enabled = (Properties.Settings.Default.MyEmailAccount2 != string.Empty);
 
-            CheckBox chkMyIMAim = (CheckBox)((_UserForm) page).Controls._GetItemByName(ChkMyIMAim);
+            CheckBox chkMyIMAim = (CheckBox)page.Controls._GetItemByName(ChkMyIMAim);
             chkMyIMAim.Enabled = (Properties.Settings.Default.MyIMAimScreenName != string.Empty);
 
-            CheckBox chkMyIMMsn = (CheckBox)((_UserForm) page).Controls._GetItemByName(ChkMyIMMsn);
+            CheckBox chkMyIMMsn = (CheckBox)page.Controls._GetItemByName(ChkMyIMMsn);
             chkMyIMMsn.Enabled = (Properties.Settings.Default.MyIMMsnMessengerAccount != string.Empty);
 
-            CheckBox chkMyIMYahoo = (CheckBox)((_UserForm) page).Controls._GetItemByName(ChkMyIMYahoo);
+            CheckBox chkMyIMYahoo = (CheckBox)page.Controls._GetItemByName(ChkMyIMYahoo);
             chkMyIMYahoo.Enabled = (Properties.Settings.Default.MyIMYahooMessengerId != string.Empty);
 
-            CheckBox chkMyFax = (CheckBox)((_UserForm) page).Controls._GetItemByName(ChkMyFax);
+            CheckBox chkMyFax = (CheckBox)page.Controls._GetItemByName(ChkMyFax);
             chkMyFax.Enabled = (Properties.Settings.Default.MyFaxNumber != string.Empty);
         }
 
@@ -352,7 +352,7 @@ namespace oAlert2003
         private static void SetCheckBoxForUpdate(UserProperties prop, UserForm page,
             string checkboxControlName, bool isSelected, string currentAddress)
         {
-            CheckBox checkBox = (CheckBox)((_UserForm) page).Controls._GetItemByName(checkboxControlName);
+            CheckBox checkBox = (CheckBox)page.Controls._GetItemByName(checkboxControlName);
             // A selected device is highlighted even if its current address is now empty. Only an
             // unselected device with an empty address is disabled. An unselected device that still
             // has an address keeps its existing Enabled state.
@@ -380,7 +380,7 @@ namespace oAlert2003
             // throws.
             if (!prop[addressFieldName].Value.ToString().Equals(currentAddress, StringComparison.OrdinalIgnoreCase))
             {
-                Label label = (Label)((_UserForm) page).Controls._GetItemByName(labelControlName);
+                Label label = (Label)page.Controls._GetItemByName(labelControlName);
                 label.ForeColor = ChangedForeColor;
             }
             // This runs whether or not the address changed, so the message always ends up holding
@@ -468,7 +468,7 @@ namespace oAlert2003
         private static void SetOneContactDeviceForUpdate(UserForm page,
                                                      string checkboxControlName, bool isSelected)
         {
-            var checkBox = (CheckBox)((_UserForm)page).Controls._GetItemByName(checkboxControlName);
+            var checkBox = (CheckBox)page.Controls._GetItemByName(checkboxControlName);
             // An unselected contact checkbox keeps its current color and enabled state.
             if (isSelected)
                 checkBox.BackColor = SelectedBackColor;
@@ -507,13 +507,13 @@ namespace oAlert2003
             // and later opens hide the device note.
             if (isOpenFirstTime)
             {
-                var colorNote = (Label)((_UserForm)page).Controls._GetItemByName(LblColorNote);
-                colorNote.ForeColor = ((_UserForm)page).BackColor;
+                var colorNote = (Label)page.Controls._GetItemByName(LblColorNote);
+                colorNote.ForeColor = page.BackColor;
             }
             else
             {
-                var deviceNote = (Label)((_UserForm)page).Controls._GetItemByName(LblDeviceNote);
-                deviceNote.ForeColor = ((_UserForm)page).BackColor;
+                var deviceNote = (Label)page.Controls._GetItemByName(LblDeviceNote);
+                deviceNote.ForeColor = page.BackColor;
             }
         }
 

@@ -107,8 +107,7 @@ namespace oAlert2003
                         {
                             string fullName = Encoding.ASCII.GetString((byte[]) rKey.GetValue(EXCHANGE_IDENTITY_EID));
                             int pos = fullName.LastIndexOf("/CN=") + 4;
-                            string displayNameByEid = fullName.Substring(pos, fullName.Length - pos - 1);
-                            displayName = displayNameByEid;
+                            displayName = fullName.Substring(pos, fullName.Length - pos - 1);
                         }                        
                         AD.Dispose();
                         
@@ -178,9 +177,7 @@ namespace oAlert2003
 
         private static string RegBinaryToString(byte[] regValue)
         {
-            string emptyString = string.Empty;
-            string temp = Encoding.ASCII.GetString(regValue);
-            return string.Join(emptyString, temp.Split(new char[] {'\0'}));
+            return string.Join(string.Empty, Encoding.ASCII.GetString(regValue).Split(new char[] {'\0'}));
         }
 
         public static string GetUserNameWithoutDomainPrefix()

@@ -161,7 +161,6 @@ namespace oAlert2003
                     Notification.Common.GlobalSetting.EarliestDate);
                 return null;
             }
-            startTime = item.Start;
             if (startTime.CompareTo(latestDate) > 0)
             {
                 errorMessage = String.Format("Start time is more than {0} years away from now.\n" +

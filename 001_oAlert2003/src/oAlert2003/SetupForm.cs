@@ -336,7 +336,7 @@ namespace oAlert2003 {
             rbAjustRecurrenceDifference.Checked = Properties.Settings.Default.AjustRecurrenceDifference;
             // The settings value is an int. The designer limits the control to 1 through 5, so a
             // stored value outside that range throws here and surfaces as the load error message.
-            nudDefaultRecurrence.Value = (decimal)Properties.Settings.Default.DefaultRecurrence;
+            nudDefaultRecurrence.Value = Properties.Settings.Default.DefaultRecurrence;
         }
 
         /// <summary>
@@ -667,7 +667,6 @@ namespace oAlert2003 {
             Hashtable hSender = new Hashtable();
             StringCollection lstSender = new StringCollection();
             for (int i = 0; i < gvEmailSender.RowCount; i++) {
-                DataGridViewRow row = gvEmailSender.Rows[i];
                 DataGridViewCell name = gvEmailSender[COL_NAME, i];
                 DataGridViewCell emailAddress = gvEmailSender[COL_EMAILADDRESS, i];
                 if (emailAddress.Value != null) {
@@ -695,7 +694,6 @@ namespace oAlert2003 {
             Hashtable hSubject = new Hashtable();
             StringCollection lstSubject = new StringCollection();
             for (int i = 0; i < gvEmailSubject.RowCount; i++) {
-                DataGridViewRow row = gvEmailSubject.Rows[i];
                 DataGridViewCell subject = gvEmailSubject[0, i];
                 if (subject.Value != null) {
                     string sSubject = subject.Value.ToString().Trim();
