@@ -71,26 +71,10 @@ namespace Microsoft.Office.Core
         {
         }
 
-        public int Count
-        {
-            get { return list.Count; }
-        }
-
-        /// <summary>The index-th control, 1-based.</summary>
-        public CommandBarControl this[int index]
-        {
-            get
-            {
-                if (index < 1 || index > list.Count)
-                    throw new IndexOutOfRangeException(string.Format("Office: no control {0} of {1}.", index, list.Count));
-                return list[index - 1];
-            }
-        }
-
         /// <summary>
-        /// A new button or menu (type; a button when missing), at the end or before the
-        /// before-th control (1-based). id, parameter and temporary are accepted and not used:
-        /// every control here lasts as long as the application.
+        /// A new button or menu (type; a button when missing), at the end. id, parameter, before
+        /// and temporary are accepted and not used: every control here lasts as long as the
+        /// application.
         /// </summary>
         public CommandBarControl Add(object type = null, object id = null, object parameter = null,
             object before = null, object temporary = null)
@@ -112,10 +96,7 @@ namespace Microsoft.Office.Core
                     throw new ArgumentException(string.Format("Office: cannot add a control of type {0}.", type), "type");
             }
 
-            int position = CommandBar.IsGiven(before) ? Convert.ToInt32(before) - 1 : list.Count;
-            if (position < 0 || position > list.Count)
-                throw new ArgumentOutOfRangeException("before");
-            list.Insert(position, control);
+            list.Add(control);
             return control;
         }
 

@@ -23,10 +23,10 @@ namespace Microsoft.Vbe.Interop.Forms
 
         private readonly Controls controls = new Controls();
 
-        internal UserForm(string name, int backColor)
+        internal UserForm(string name)
         {
             Name = name;
-            BackColor = backColor;
+            BackColor = DefaultBackColor;
         }
 
         public string Name { get; private set; }
@@ -45,11 +45,6 @@ namespace Microsoft.Vbe.Interop.Forms
 
         internal Controls()
         {
-        }
-
-        public int Count
-        {
-            get { return list.Count; }
         }
 
         /// <summary>The control named name (any case); throws when there is none.</summary>

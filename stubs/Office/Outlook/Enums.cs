@@ -61,10 +61,7 @@ namespace Microsoft.Office.Interop.Outlook
 
     public enum OlFormRegistry
     {
-        olDefaultRegistry = 0,
-        olPersonalRegistry = 2,
-        olFolderRegistry = 3,
-        olOrganizationRegistry = 4
+        olPersonalRegistry = 2
     }
 
     public enum OlInspectorClose

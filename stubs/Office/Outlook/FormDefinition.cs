@@ -3,7 +3,6 @@
 // template that the stand-in reads, Outlook's own binary .oft not being writable here.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using Microsoft.Vbe.Interop.Forms;
@@ -16,7 +15,7 @@ namespace Microsoft.Office.Interop.Outlook
     /// with "#" skipped:
     ///   messageclass | IPM.Appointment
     ///   field        | name | yesno or text
-    ///   page         | name [| BackColor, an OLE colour number]
+    ///   page         | name
     ///   checkbox     | name | bound field or empty | caption
     ///   label        | name | bound field or empty | caption
     /// checkbox and label belong to the page above them.
@@ -67,10 +66,7 @@ namespace Microsoft.Office.Interop.Outlook
                         fields.Add(new FieldDefinition(Column(columns, 1, where), TypeOf(Column(columns, 2, where), where)));
                         break;
                     case "page":
-                        int backColor = columns.Length > 2 && columns[2].Length > 0
-                            ? ParseColor(columns[2], where)
-                            : UserForm.DefaultBackColor;
-                        pages.Add(new PageDefinition(Column(columns, 1, where), backColor));
+                        pages.Add(new PageDefinition(Column(columns, 1, where)));
                         break;
                     case "checkbox":
                     case "label":
@@ -107,7 +103,7 @@ namespace Microsoft.Office.Interop.Outlook
         {
             return Pages.Select(page =>
             {
-                UserForm form = new UserForm(page.Name, page.BackColor);
+                UserForm form = new UserForm(page.Name);
                 foreach (ControlDefinition control in page.Controls)
                 {
                     UserProperty field = control.Field == null ? null : properties.Find(control.Field);
@@ -138,20 +134,6 @@ namespace Microsoft.Office.Interop.Outlook
                     throw new FormatException(string.Format("{0}: unknown field type \"{1}\".", where, name));
             }
         }
-
-        private static int ParseColor(string text, string where)
-        {
-            try
-            {
-                return text.StartsWith("0x", StringComparison.OrdinalIgnoreCase)
-                    ? unchecked((int)uint.Parse(text.Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture))
-                    : int.Parse(text, CultureInfo.InvariantCulture);
-            }
-            catch (FormatException)
-            {
-                throw new FormatException(string.Format("{0}: \"{1}\" is not a colour.", where, text));
-            }
-        }
     }
 
     internal sealed class FieldDefinition
@@ -169,16 +151,13 @@ namespace Microsoft.Office.Interop.Outlook
 
     internal sealed class PageDefinition
     {
-        public PageDefinition(string name, int backColor)
+        public PageDefinition(string name)
         {
             Name = name;
-            BackColor = backColor;
             Controls = new List<ControlDefinition>();
         }
 
         public string Name { get; private set; }
-
-        public int BackColor { get; private set; }
 
         public List<ControlDefinition> Controls { get; private set; }
     }

@@ -38,8 +38,6 @@ namespace Microsoft.Office.Interop.Outlook
         {
             if (string.IsNullOrEmpty(Name))
                 throw new ArgumentException("Outlook: a form needs a name to be published.");
-            if (registry == OlFormRegistry.olFolderRegistry && !(folder is MAPIFolder))
-                throw new ArgumentException("Outlook: publishing to a folder's registry needs the folder.", "folder");
 
             FormDefinition published = FormDefinition.Publish(item, Name);
             item.Application.PublishedForms[published.MessageClass] = published;

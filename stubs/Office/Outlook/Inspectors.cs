@@ -112,19 +112,11 @@ namespace Microsoft.Office.Interop.Outlook
             get { return list.Length; }
         }
 
-        /// <summary>The page named index (any case), or the index-th page (1-based); throws when there is none.</summary>
+        /// <summary>The page named index (any case); throws when there is none.</summary>
         public UserForm this[object index]
         {
             get
             {
-                if (index is int)
-                {
-                    int position = (int)index;
-                    if (position < 1 || position > list.Length)
-                        throw new IndexOutOfRangeException(string.Format("Outlook: no page {0} of {1}.", position, list.Length));
-                    return list[position - 1];
-                }
-
                 string name = Convert.ToString(index, CultureInfo.InvariantCulture);
                 UserForm page = list.FirstOrDefault(form => string.Equals(form.Name, name, StringComparison.OrdinalIgnoreCase));
                 if (page == null)

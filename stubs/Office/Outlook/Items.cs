@@ -42,18 +42,6 @@ namespace Microsoft.Office.Interop.Outlook
             get { return Current().Count; }
         }
 
-        /// <summary>The index-th item (1-based) in the current order.</summary>
-        public object this[int index]
-        {
-            get
-            {
-                List<OutlookItem> current = Current();
-                if (index < 1 || index > current.Count)
-                    throw new IndexOutOfRangeException(string.Format("Outlook: no item {0} of {1}.", index, current.Count));
-                return current[index - 1];
-            }
-        }
-
         /// <summary>
         /// Kept as set; a recurring series is one item here, its occurrences are not expanded.
         /// </summary>
@@ -132,7 +120,7 @@ namespace Microsoft.Office.Interop.Outlook
         }
     }
 
-    /// <summary>Reads an item's property by name: a built-in one, else a user property.</summary>
+    /// <summary>Reads an item's built-in property by name.</summary>
     internal static class ItemProperty
     {
         public static readonly IComparer<object> Comparer = new ValueComparer();
@@ -145,14 +133,6 @@ namespace Microsoft.Office.Interop.Outlook
             {
                 value = property.GetValue(item, null);
                 type = property.PropertyType;
-                return true;
-            }
-
-            UserProperty userProperty = item.UserPropertyNamed(name);
-            if (userProperty != null)
-            {
-                value = userProperty.Value;
-                type = userProperty.ValueType;
                 return true;
             }
 
@@ -269,12 +249,6 @@ namespace Microsoft.Office.Interop.Outlook
                 {
                     if (type == typeof(DateTime))
                         return DateTime.Parse(text, FilterCulture, DateTimeStyles.AllowWhiteSpaces);
-                    if (type == typeof(bool))
-                        return text.Equals("true", StringComparison.OrdinalIgnoreCase)
-                            || text.Equals("yes", StringComparison.OrdinalIgnoreCase)
-                            || text == "1";
-                    if (type.IsEnum)
-                        return Enum.ToObject(type, int.Parse(text, CultureInfo.InvariantCulture));
                     if (type == typeof(string))
                         return text;
                     return System.Convert.ChangeType(text, type, CultureInfo.InvariantCulture);

@@ -116,10 +116,5 @@ namespace Microsoft.Office.Interop.Outlook
             foreach (FieldDefinition field in newForm.Fields)
                 userProperties.Add(field.Name, field.ValueType);
         }
-
-        internal UserProperty UserPropertyNamed(string name)
-        {
-            return userProperties.Find(name);
-        }
     }
 }

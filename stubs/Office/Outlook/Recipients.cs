@@ -21,17 +21,6 @@ namespace Microsoft.Office.Interop.Outlook
             get { return list.Count; }
         }
 
-        /// <summary>The index-th recipient, 1-based.</summary>
-        public Recipient this[int index]
-        {
-            get
-            {
-                if (index < 1 || index > list.Count)
-                    throw new IndexOutOfRangeException(string.Format("Outlook: no recipient {0} of {1}.", index, list.Count));
-                return list[index - 1];
-            }
-        }
-
         /// <summary>
         /// Adds a recipient and resolves it: against the Contacts folder by full name (any case),
         /// taking the contact's full name and Email1Address; else, a name holding "@" is taken as

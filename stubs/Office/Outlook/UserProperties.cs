@@ -20,24 +20,10 @@ namespace Microsoft.Office.Interop.Outlook
             get { return list.Count; }
         }
 
-        /// <summary>
-        /// The field named index (any case), null when the item has no such field, as in Outlook;
-        /// or the index-th field (1-based) for a number, which throws when there is none.
-        /// </summary>
+        /// <summary>The field named index (any case), null when the item has no such field, as in Outlook.</summary>
         public UserProperty this[object index]
         {
-            get
-            {
-                if (index is int)
-                {
-                    int position = (int)index;
-                    if (position < 1 || position > list.Count)
-                        throw new IndexOutOfRangeException(string.Format("Outlook: no user property {0} of {1}.", position, list.Count));
-                    return list[position - 1];
-                }
-
-                return Find(Convert.ToString(index, CultureInfo.InvariantCulture));
-            }
+            get { return Find(Convert.ToString(index, CultureInfo.InvariantCulture)); }
         }
 
         public IEnumerator GetEnumerator()
