@@ -8,6 +8,8 @@ using System.Text;
 using System.Threading;
 using System.Xml;
 using System.Xml.Serialization;
+using Notification.Common;
+using oAlert2003;
 
 namespace AlertService
 {
@@ -21,10 +23,6 @@ namespace AlertService
     {
         public const string Namespace = "http://tempuri.org/";
         private const string SoapNamespace = "http://schemas.xmlsoap.org/soap/envelope/";
-        private const string AppointmentCode = "A";   // oAlert2003.AlertTypeCode
-        private const string TaskCode = "T";
-        private const string NewMailCode = "M";
-        private const int Pending = 0;                 // Notification.Common.DeliveryStatusCode.Pending
 
         private static readonly Dictionary<string, XmlSerializer> serializers = new Dictionary<string, XmlSerializer>();
 
@@ -252,11 +250,11 @@ namespace AlertService
                     return refusal ?? "";
 
                 case "SendAppointmentItem":
-                    return Send(call, AppointmentCode, Arg<OutlookAppointmentItem>(call, "item"), userId, refusal);
+                    return Send(call, AlertTypeCode.Appointment, Arg<OutlookAppointmentItem>(call, "item"), userId, refusal);
                 case "SendTaskItem":
-                    return Send(call, TaskCode, Arg<OutlookTaskItem>(call, "item"), userId, refusal);
+                    return Send(call, AlertTypeCode.Task, Arg<OutlookTaskItem>(call, "item"), userId, refusal);
                 case "SendMailItem":
-                    return Send(call, NewMailCode, Arg<OutlookMailItem>(call, "item"), userId, refusal);
+                    return Send(call, AlertTypeCode.NewMail, Arg<OutlookMailItem>(call, "item"), userId, refusal);
 
                 case "CreateReminder":
                 case "ModifyReminder":
@@ -327,7 +325,7 @@ namespace AlertService
             alert.Who = who;
             alert.Devices = devices.ToString();
             alert.Subject = item.Subject;
-            alert.DeliveryStatus = Pending;
+            alert.DeliveryStatus = DeliveryStatusCode.Pending;
             lock (sync)
             {
                 if (!alerts.ContainsKey(userId)) alerts[userId] = new List<OutlookAlertHistory>();
